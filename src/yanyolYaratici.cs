@@ -57,14 +57,14 @@ public class yanyolYaratici : MonoBehaviour
 
     }
     //yanyol oluşturuyor
-    public void YanyolYarat(int x, int y)
+    public void YanyolYarat(int yanYol, int ters)
     {
-        pool.activateYanYol(x, this.gameObject.transform.position, Quaternion.identity);
+        pool.activateYanYol(yanYol, this.gameObject.transform.position, Quaternion.identity);
        
         pool.activateYanyolTrig(this.gameObject.transform.position, Quaternion.identity);
 
         // Takes no rotation, unlike the other pool calls.
-        pool.activateYanYolTers(y, this.gameObject.transform.position);
+        pool.activateYanYolTers(ters, this.gameObject.transform.position);
 
     }
 }
