@@ -1,4 +1,4 @@
-// The jobs of the scripts in src/, in the scene that example/ builds.
+// The scripts in src/, in the scene that example/ builds.
 using System.Linq;
 using UnityEngine;
 using Xunit;
@@ -6,7 +6,7 @@ using Xunit;
 // The scripts share static singletons.
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
-public class JobTests
+public class GameTests
 {
 	readonly Collider[] before = Object.FindObjectsOfType<Collider>();
 	readonly Scene scene = new Scene(60);
