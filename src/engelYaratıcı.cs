@@ -45,8 +45,7 @@ public class engelYaratıcı : MonoBehaviour {
         }
         
 
-        // Moves 168 units ahead, twice the 84 road step, so the next call spawns one segment
-        // further on.
+        // Moves 168 units ahead, twice the 84 road step, so an obstacle stands every two segments.
         this.gameObject.transform.position = new Vector3(this.gameObject.transform.position.x, this.gameObject.transform.position.y, this.gameObject.transform.position.z + 168);
     }
 
